@@ -1,6 +1,4 @@
 using UnityEngine;
-using AdColony;
-using SimpleJSON;
 
 
 public class AdManager : MonoBehaviour {

@@ -4,7 +4,7 @@ using System;
 /// <summary>
 /// Standings row. It is saved as "nation.played.wins.losses.pointDiff.pkt.isPlayer".
 /// </summary>
-public class ChampGroupTeam : IComparable{
+public partial class ChampGroupTeam : IComparable{
 
 
 	public Nation nation;

@@ -4,25 +4,6 @@ using System.Collections.Generic;
 
 public partial class LevelController : MonoBehaviour
 {
-	public Transform shield;
-	public Transform box;
-	public Transform can;
-	
-	public GameControllerChallenge control;
-	public SPBooster booster;
-	
-	private Level currentLevel;
-
-	public LevelMode currentLevelMode;
-	
-	public bool keeperEnabled;
-	
-	public int currentCopper;
-	public int currentSilver;
-	public int currentGold;
-	
-	public List<GameObject> list;
-	
 	public int CurrentLevel{
 		get{return Global.matchInfo.challengeNum;}
 	}

@@ -110,6 +110,7 @@ using UnityEngine;
 			// even when the menu scene is reloaded.
 			Global.MenuLoaded = null;
 			Global.MenuLoaded += MenuLoaded;
+			RegisterForMultiEvents();
 			Global.Init();
 			ShopController.Init ();
 			Application.targetFrameRate = 30;
@@ -439,7 +440,6 @@ using UnityEngine;
 			break;
 				case Pane.Challenge:
 				currentPane = panes.challengePane;
-			currentPane = panes.mpModePick;
 			panes.challengePane.Show("Game", "ShowMain","ShowMain");
 			break;
 				case Pane.NationPickChallenge:
@@ -482,7 +482,7 @@ using UnityEngine;
 		
 		public void MultiAction()
 		{
-			
+			SwitchToPane(Pane.MPModePick);
 		}
 		
 		private void  ShowMain()
@@ -632,7 +632,7 @@ using UnityEngine;
 			ChampionshipInfo c = Global.championship;
 			if (c != null) 
 			{
-				if (c.phase == ChampionshipInfo.Phase.Group) 
+				if (c.phase == ChampionshipInfo.ChampionshipPhase.GroupStage) 
 				{	
 					Game ();
 				}
@@ -684,7 +684,7 @@ using UnityEngine;
 		
 		public void LoadChampionship()
 		{
-			if (Global.championship.phase == ChampionshipInfo.Phase.Group)
+			if (Global.championship.phase == ChampionshipInfo.ChampionshipPhase.GroupStage)
 				SwitchToPane(Pane.ChampGroup);
 			else
 				SwitchToPane(Pane.ChampLadder);
@@ -1030,8 +1030,11 @@ using UnityEngine;
 		{
 			// Only one pick may be pending at a time. Later taps are ignored until the opponent
 			// answers.
-			if (mpPendingPlayerNation == -1)
+			if (mpPendingPlayerNation == -1) {
 				mpPendingPlayerNation = num;
+				// "nation.variant": no uniform variant is kept, so it is always Home.
+				MultiplayerController.SendMsg(MessageID.NationPicked, num + "." + (int)Nationality.Variant.Home);
+			}
 		}
 		
 		// SET PICK ACCEPTED BY OTHER DUDE

@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.EventSystems;
 
 /// <summary>
 /// Each method makes a new copy of a prefab from a Resources folder and keeps no reference to it.
