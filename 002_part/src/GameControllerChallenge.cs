@@ -568,7 +568,7 @@ public class GameControllerChallenge : GameControllerBase
         MultiplayerController.state = MultiplayerController.MPState.Playing;
         Global.hasAcceptedMultiplayer = true;
         MultiplayerController.ToggleWake(false);
-        Application.LoadLevel("Menu");
+        Instantiate(Resources.Load("Prefabs/MenuLoader"));
     }
 
     public void MPChallengeRejected()

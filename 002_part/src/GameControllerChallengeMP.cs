@@ -76,6 +76,7 @@ public class GameControllerChallengeMP : GameControllerChallenge
 	private void InitMultiplayer()
 	{
 		MultiplayerController.Init();
+		isMPLeader = MultiplayerController.isLeader;
 		this.isMPReady = false;	
 		this.isMPOpponentReady = false;
 		this.mpPhase = MPGamePhase.Init;
@@ -622,7 +623,7 @@ public class GameControllerChallengeMP : GameControllerChallenge
         UnregisterFromMultiEvents();
         MultiplayerController.CloseAllConnections();
 
-        Application.LoadLevel("Menu");
+        Instantiate(Resources.Load("Prefabs/MenuLoader"));
     }
 
     public override bool IsMp()

@@ -714,7 +714,7 @@ public class GameControllerPenalty : GameControllerBase {
 		MultiplayerController.state = MultiplayerController.MPState.Playing;
 		Global.hasAcceptedMultiplayer = true;
 		MultiplayerController.ToggleWake(false);
-		Application.LoadLevel("Menu");
+		Instantiate(Resources.Load("Prefabs/MenuLoader"));
 
 	}
 

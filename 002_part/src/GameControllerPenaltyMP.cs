@@ -71,6 +71,7 @@ public class GameControllerPenaltyMP : GameControllerPenalty
 	void InitMultiplayer()
 	{
 		MultiplayerController.Init();
+		isMPLeader = MultiplayerController.isLeader;
 		isMPReady = false;
 		isMPOpponentReady = false;
 		mpCoinFlipNumber = -1;
@@ -345,7 +346,7 @@ public class GameControllerPenaltyMP : GameControllerPenalty
 		UnregisterFromMultiEvents();
 		MultiplayerController.CloseAllConnections();
 
-		Application.LoadLevel("Menu");
+		Instantiate(Resources.Load("Prefabs/MenuLoader"));
 	}
 
 	/// <summary>
@@ -379,6 +380,8 @@ public class GameControllerPenaltyMP : GameControllerPenalty
 		switch (mpPhase) {
 		case MPGamePhase.Init:
 			ui.ToggleLoading(false);
+			// The match begins with the coin toss: the leader tosses and tells the follower.
+			if (isMPLeader) MPCoinFlip(UnityEngine.Random.Range(0, 2));
 			break;
 		case MPGamePhase.Shooting:
 			StartTurn();
@@ -387,6 +390,19 @@ public class GameControllerPenaltyMP : GameControllerPenalty
 			FinishMatch();
 			break;
 		}
+	}
+
+	/// <summary>
+	/// Face 0 of the coin wears the follower's uniform on both sides (see InitUniforms): the player
+	/// it shows shoots first, the other keeps goal. StartMatch follows the toss.
+	/// </summary>
+	void MPCoinFlip(int number)
+	{
+		mpCoinFlipNumber = number;
+		if (isMPLeader) MultiplayerController.SendMsg(MessageID.CoinFlip, number);
+		currentRole = (number == 0) != isMPLeader ? GameRole.Shooter : GameRole.Keeper;
+		coinFlipModels.Init();
+		coinFlipModels.Flip(number == 0, currentRole == GameRole.Shooter ? "You shoot first" : "You keep goal first", this, "StartMatch");
 	}
 
 	void MPReceivedResults(string res)
@@ -504,6 +520,10 @@ public class GameControllerPenaltyMP : GameControllerPenalty
 
 		case MessageID.Ready:
 			MPOpponentReady();
+			break;
+
+		case MessageID.CoinFlip:
+			MPCoinFlip(int.Parse(message.data));
 			break;
 
 		case MessageID.GateHit:

@@ -208,7 +208,7 @@ public class GameControllerTutorial : GameControllerPenalty
 
 	void BackToMenu()
 	{
-		Application.LoadLevel("Menu");
+		Instantiate(Resources.Load("Prefabs/MenuLoader"));
 	}
 
 

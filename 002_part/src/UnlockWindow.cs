@@ -27,6 +27,9 @@ public class UnlockWindow : MonoBehaviour {
 	void Awake(){
 		// Stays subscribed while hidden, so balance changes re-check against the last shown price.
 		Global.CurrencyChangedEvent += CheckCurrency;
+		// Awake runs with the menu scene; the window then waits hidden for OpenFor.
+		Init();
+		Hide();
 	}
 
 	void OnDestroy(){

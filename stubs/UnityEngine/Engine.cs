@@ -187,7 +187,7 @@ namespace UnityEngine
 			if (type == typeof(Transform)) return Child(owner, name).transform;
 			if (IsBuiltIn(type)) return Child(owner, name).AddComponent(type);
 			if (type == typeof(Texture)) return new Texture2D(1, 1) { name = name };
-			if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
+			if (typeof(Object).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
 			{
 				Object o = (Object)Activator.CreateInstance(type);
 				o.name = name;

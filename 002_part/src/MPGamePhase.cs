@@ -1,0 +1,9 @@
+/// <summary>
+/// Where a multiplayer match is: what the next Ready handshake leads to.
+/// </summary>
+public enum MPGamePhase {
+	Init,
+	Shooting,
+	MatchResults,
+	Finished
+}
