@@ -14,6 +14,7 @@ public class CurrencyLabel : MonoBehaviour {
 	
 	private void UpdateCurrency()
 	{
+		textMesh.text = Unibiller.GetCurrencyBalance("Money").ToString();
 	}
 	
 	private void OnDestroy()

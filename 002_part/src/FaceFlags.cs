@@ -72,6 +72,7 @@ public class FaceFlags : MonoBehaviour {
 				faceflags[i].gameObject.SetActive(true);			
 				faceflags[i].Flag.renderer.material.mainTexture = Global.faces[i + page * faceflags.Length].GetFlagTexture();
 				faceflags[i].facenum = i + page * faceflags.Length;			
+				faceflags[i].Price = Global.faces[i + page * faceflags.Length].price;
 			}
 		}		
 	}

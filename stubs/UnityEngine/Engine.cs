@@ -110,7 +110,10 @@ namespace UnityEngine
 		static void Message(MonoBehaviour b, string name)
 		{
 			MethodInfo m = Find(b.GetType(), name, false);
-			if (m != null && m.GetParameters().Length == 0) Run(b, m, null);
+			if (m == null || m.GetParameters().Length != 0) return;
+			// Start may be a coroutine, as in Unity.
+			IEnumerator routine = Run(b, m, null) as IEnumerator;
+			if (routine != null) Start(b, routine, name);
 		}
 
 		// ---- creation, activation, destruction -----------------------------------------------------
