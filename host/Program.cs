@@ -35,6 +35,7 @@ public static class Host
 			case "swipe": Swipe(F(w[1]), F(w[2]), F(w[3])); break;
 			case "hit": Hit(w[1], w.Length > 2 ? int.Parse(w[2]) : 1); break;
 			case "wait": Wait(F(w[1])); return true;
+			case "invite": RealtimePlatform.Invite(); break;
 			case "screen": foreach (string s in Screen()) Console.WriteLine(s); return true;
 			case "quit": return false;
 			default: Console.WriteLine("unknown command: " + line); return true;
@@ -151,7 +152,7 @@ public static class Program
 {
 	public static void Main()
 	{
-		PlayerPrefs.File = Path.Combine(HostDirectory(), "player.prefs");
+		PlayerPrefs.File = Environment.GetEnvironmentVariable("PENALTY_PREFS") ?? Path.Combine(HostDirectory(), "player.prefs");
 		Host.Start();
 		string line;
 		while (!Application.quitRequested && (line = Console.ReadLine()) != null)

@@ -68,7 +68,8 @@ public static class Tables
 		{
 			GameObject can = new GameObject("Can");
 			SPTrashcan t = Add<SPTrashcan>(can, "trashcanplastic");
-			t.path = new Transform[1];
+			// The floating score follows this path: iTween needs two points at least.
+			t.path = new Transform[2];
 			t.materials = new Material[2];
 			return can;
 		};
@@ -194,9 +195,13 @@ public static class Tables
 		GalleryPane gallery = Add<GalleryPane>("GalleryPane");
 		gallery.Gallery = new Texture[6];
 
+		// The main menu's column of buttons; Hide slides those above the pressed one up (up to 4).
+		MainPane main = Add<MainPane>("MainPane");
+		main.buttons = new GameObject[5];
+
 		mm.panes = new Panes
 		{
-			main = Add<MainPane>("MainPane"), nationPick = nationPick, stadiumPick = stadiumPick,
+			main = main, nationPick = nationPick, stadiumPick = stadiumPick,
 			champGroup = champGroup, champLadder = ladder, champLoad = Add<ChampLoadPane>("ChampLoadPane"),
 			champWon = champWon, champEliminated = Add<ChampEliminatedPane>("ChampEliminatedPane"),
 			mpWaiting = Add<MPWaitingPane>("MPWaitingPane"), mpModePick = Add<MPModePickPane>("MPModePickPane"),
@@ -231,6 +236,12 @@ public static class Tables
 		Transform shield = ((GameObject)Resources.Load("Stadium/Shield")).transform;
 		Transform box = ((GameObject)Resources.Load("Stadium/Box")).transform;
 		Transform can = ((GameObject)Resources.Load("Stadium/Can")).transform;
+		// Made before the controllers: its Awake makes the obstacle list that the controller's
+		// level Init (in the controller's Awake) fills.
+		LevelController level = Add<LevelController>("_LevelController");
+		level.shield = shield;
+		level.box = box;
+		level.can = can;
 
 		Type[] controllers = { typeof(GameControllerPenalty), typeof(GameControllerPenaltyMP), typeof(GameControllerChallenge),
 			typeof(GameControllerChallengeMP), typeof(GameControllerTraining), typeof(GameControllerTutorial) };
@@ -271,9 +282,5 @@ public static class Tables
 		spui.swipeControl = swipe;
 		spui.fontTime = new Material[2];
 
-		LevelController level = Add<LevelController>("_LevelController");
-		level.shield = shield;
-		level.box = box;
-		level.can = can;
 	}
 }

@@ -108,9 +108,12 @@ public static class RealtimePlatform
 		if (peer != null) return;
 		if (listener != null) {
 			if (listener.Pending()) peer = listener.AcceptSocket();
+			// Each message goes out at once, not held back to join the next (Nagle's wait).
+			if (peer != null) peer.NoDelay = true;
 			return;
 		}
 		Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+		s.NoDelay = true;
 		try { s.Connect(IPAddress.Loopback, port); peer = s; }
 		catch (SocketException) { s.Close(); Listen(); }
 	}

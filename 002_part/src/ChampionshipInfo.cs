@@ -230,6 +230,7 @@ public class ChampionshipInfo {
 			
 			case(ChampionshipPhase.Final):
 				AdvanceRound(playerScore > opponentScore);
+				hasWon = Won;
 				LadderAnimaion = true;
 				phase = ChampionshipPhase.Finished;
 		

@@ -752,6 +752,10 @@ public class GameControllerPenalty : GameControllerBase {
         // Gives the opponent a 0 to 3 lead before the match is closed.
         matchInfo.playerGoals = 0;
         matchInfo.opponentGoals = 3;
+        // Drops the abandoned turn (pending kick, timeouts, turn end, a ball in flight), which
+        // would otherwise play on behind the results.
+        CancelInvoke();
+        Reset();
         FinishMatch();
     }
 

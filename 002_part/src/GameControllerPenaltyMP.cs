@@ -87,7 +87,8 @@ public class GameControllerPenaltyMP : GameControllerPenalty
 		// starts it later.
 		MultiplayerController.SendMsg(MessageID.LoadedLevel);
 		if (MultiplayerController.opponentLoaded){
-			MPReady();	
+			// Not twice: opponentLoadedLevel has begun it if the notice came before this Start.
+			if (!isPlayerReady) MPReady();	
 		}
 		else{
 			ui.ToggleWaitingForOpponent(true);
@@ -229,18 +230,10 @@ public class GameControllerPenaltyMP : GameControllerPenalty
 
 		if (isLastRound)
 		{
-			// The leader sends its scores and waits in MatchResults. The follower decides locally
-			// here.
+			// The leader sends its scores and waits in MatchResults. The follower waits for them:
+			// MPReceivedResults runs its FinishMatch after the handshake.
 			if (isMPLeader) {
 				MPSendResults();
-			}
-			else {
-				if (matchInfo.CheckForDraw()){
-					ExtraRound();
-				}
-				else{
-					FinishMatch();
-				}
 			}
 		}
 		else

@@ -79,6 +79,8 @@ public class Global {
 		championship.playerNation = nations[PlayerPrefs.GetInt("PlayerNationChamp", 0)];
 		championship.skill = PlayerPrefs.GetFloat("SkillChamp", 0.0f);
 		championship.division = PlayerPrefs.GetInt("DivisionChamp", 0);
+		// WinPopup.WinMatch reads the division bonus from Global.Division.
+		Division = championship.division;
 		championship.LadderAnimaion = true;
 		return championship;
 	}

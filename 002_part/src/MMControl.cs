@@ -705,7 +705,10 @@ using UnityEngine;
 				Global.SesionInGamne ++;
 			}
 			
-		// The saved player nation replaces selectedNation before any mode builds its match.
+		// The saved player nation replaces selectedNation before any single-player mode builds its
+		// match; a multiplayer match keeps the nation agreed with the opponent, and a training
+		// match the nation picked for it.
+		if (mode != GameMode.Multi && mode != GameMode.Training)
 		selectedNation = PlayerPrefs.GetInt("PlayerNation",0);
 			switch (mode)
 			{
@@ -937,6 +940,9 @@ using UnityEngine;
 					ChallengeRejected();
 					break;
 				case MessageID.NationPicked:
+					// The inviter's menu tells the other player the mode and stadium it chose.
+					if (MultiplayerController.isLeader)
+						MultiplayerController.SendMsg(MessageID.GameState, mpMode + ":" + selectedStadium);
 					// The data is "nation.variant".
 					string[] split = message.data.Split('.');
 					var nationNumber = Int32.Parse(split[0]);

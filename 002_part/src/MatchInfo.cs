@@ -254,9 +254,10 @@ public class MatchInfo
 	
 	public static MatchInfo NewMpChallengeMatch(string matchData)
 	{
-		// Stadium 2 and challenge 34 are fixed, and the first two digits of matchData are ignored.
+		// Stadium 2 and challenge 94 (level 34's time-mode copy: the match runs on the clock) are
+		// fixed, and the first two digits of matchData are ignored.
 		int stadium = 2;
-		int chlngNum = 34;
+		int chlngNum = 94;
 		Nation n1 = Global.nations[int.Parse(matchData.Substring(2,2))];
 		Nation n2 = Global.nations[int.Parse(matchData.Substring(4,2))];
 		
@@ -270,7 +271,7 @@ public class MatchInfo
 	}
 	public static MatchInfo NewMpChallengeMatch(int n1, int n2)
 	{
-		MatchInfo info = new MatchInfo(n1, n2, 2, 34);
+		MatchInfo info = new MatchInfo(n1, n2, 2, 94);
 		info.isMP = true;
 		info.isChallenge = true;
 		

@@ -116,6 +116,9 @@ public class PopupHelper : MonoBehaviour
 		// Only the right button is wired here, and ButonLeft is left as the prefab has it.
 		popupcs.ButonRight.control= control1;
 		popupcs.ButonRight.methodToCall = methodToCall1;
+		// Closed by the back key instead, it still runs that action, which credits a bought pack.
+		popupcs.control = control1;
+		popupcs.Destroy = methodToCall1;
 		popupcs.Desc.text = name;
 	}
 	/*

@@ -19,7 +19,8 @@ public class VolumeSlider : MonoBehaviour {
 	public void Awake() {
 		indicator = transform;
 		length = endX - startX;
-		currentVolume = isMusic ? Options.musicVolume : Options.soundVolume;
+		// The stored sound setting, not Options.soundVolume, which plays it at 0.7 of that.
+		currentVolume = isMusic ? Options.musicVolume : PlayerPrefs.GetFloat("SoundVolume", 0.5f);
 		scale = bar.transform.localScale;
 		pos = bar.transform.localPosition;
 		mainCam = Camera.main;
