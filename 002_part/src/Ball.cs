@@ -69,15 +69,23 @@ public class Ball : MonoBehaviour {
 	/// "x,y,z" with invariant decimals, so the state strings' ':' separators stay unique.
 	/// </summary>
 	public string StateToString() {
-		Vector3 p = transform.localPosition;
-		return string.Format(CultureInfo.InvariantCulture, "{0:F3},{1:F3},{2:F3}", p.x, p.y, p.z);
+		return PositionToString(transform.localPosition);
 	}
 
 	public void SetNextPos(string s) {
+		nextPos = StringToPosition(s);
+	}
+
+	/// <summary>The state form of a position, which the keeper's state uses too.</summary>
+	public static string PositionToString(Vector3 p) {
+		return string.Format(CultureInfo.InvariantCulture, "{0:F3},{1:F3},{2:F3}", p.x, p.y, p.z);
+	}
+
+	public static Vector3 StringToPosition(string s) {
 		string[] v = s.Split(',');
-		nextPos = new Vector3(float.Parse(v[0], CultureInfo.InvariantCulture),
-		                      float.Parse(v[1], CultureInfo.InvariantCulture),
-		                      float.Parse(v[2], CultureInfo.InvariantCulture));
+		return new Vector3(float.Parse(v[0], CultureInfo.InvariantCulture),
+		                   float.Parse(v[1], CultureInfo.InvariantCulture),
+		                   float.Parse(v[2], CultureInfo.InvariantCulture));
 	}
 
 	void Update() {

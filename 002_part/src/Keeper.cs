@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -40,15 +39,11 @@ public class Keeper : MonoBehaviour {
 	}
 
 	public string StateToString() {
-		Vector3 p = transform.localPosition;
-		return string.Format(CultureInfo.InvariantCulture, "{0:F3},{1:F3},{2:F3}", p.x, p.y, p.z);
+		return Ball.PositionToString(transform.localPosition);
 	}
 
 	public void StringToState(string s) {
-		string[] v = s.Split(',');
-		target = new Vector3(float.Parse(v[0], CultureInfo.InvariantCulture),
-		                     float.Parse(v[1], CultureInfo.InvariantCulture),
-		                     float.Parse(v[2], CultureInfo.InvariantCulture));
+		target = Ball.StringToPosition(s);
 	}
 
 	void Update() {
