@@ -174,6 +174,10 @@ public class GameControllerChallenge : GameControllerBase
                     PlayerPrefs.SetInt("unlockedStage" + (levelController.CurrentLevel / 12) + "Challenge", PlayerPrefs.GetInt("unlockedStage" + (levelController.CurrentLevel / 12) + "Challenge", 0 + (levelController.CurrentLevel % 12)) + 1);
             }
 
+            // The classic challenge pane opens the next challenge after its highest open one.
+            if (levelController.CurrentLevel == Global.unlockedChallenge)
+                Global.unlockedChallenge++;
+
             int trophyRank = PlayerPrefs.GetInt("trophy" + Global.matchInfo.challengeNum, -1);
             if (trophyRank == -1)
             {
@@ -194,7 +198,7 @@ public class GameControllerChallenge : GameControllerBase
                 Global.Cups = 2;
             }
 
-            if (balls == 2)
+            if (balls >= 2)
             {
                 if (trophyRank < 2)
                 {
@@ -388,6 +392,8 @@ public class GameControllerChallenge : GameControllerBase
             if (shields == 0 && (levelController.currentLevelMode == LevelMode.BallsAndTimeMode || (int)levelController.currentLevelMode == 0))
             {
                 isReadyForSwipe = false;
+                // The last shield ends the match whichever trigger the ball reaches next.
+                if (!restartFromUI) Invoke("FinishMatch", 1f);
             }
             else
             {

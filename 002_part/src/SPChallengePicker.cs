@@ -18,6 +18,9 @@ public class SPChallengePicker : MonoBehaviour {
 
 	void OnTouchDown() {
 		if (challengeNum > Global.unlockedChallenge) return;
+		// Read back in the menu, as for a ball-mode level: the result popup, then the level's chapter.
+		Global.Challenge = challengeNum;
+		Global.PageLoaded = challengeNum / 12;
 		control.SendMessage("ChallengePicked", challengeNum);
 		control.Invoke("NextAction", 0);
 	}

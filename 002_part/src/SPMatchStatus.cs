@@ -18,8 +18,8 @@ public class SPMatchStatus : MonoBehaviour {
 
 	public void SetNations (Nation player, Nation opponent)
 	{
-		playerName.text = player.shortName;
-		opponentName.text = opponent.shortName;
+		playerName.text = player.name;
+		opponentName.text = opponent.name;
 		playerFlag.material.mainTexture = player.GetFlagTexture();
 		opponentFlag.material.mainTexture = opponent.GetFlagTexture();
 	}

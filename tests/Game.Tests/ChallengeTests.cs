@@ -133,6 +133,25 @@ public class ChallengeTests : IDisposable
 	}
 
 	/// <summary>
+	/// Two shields in one shot, then the last one by a ball that goes out: the level ends there,
+	/// and two balls used are three cups too.
+	/// </summary>
+	[Fact]
+	public void LastShieldEndsTheLevelWhereverTheBallGoes()
+	{
+		StartMenu();
+		PlayLevel(BallLevel);
+		Shot(("Shield", 1), ("Shield", 2), ("Goal", 1));
+		Shot(("Shield", 3), ("Out", 1));
+		Host.Wait(3);
+
+		Assert.Equal("Menu", Application.loadedLevelName);
+		Assert.Equal(2, Pref("trophy0"));
+		Assert.Equal(3, Pref("WinChallenge0"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	/// <summary>
 	/// Out of balls with shields standing: no coins, no offer; with coins the offer comes, but a
 	/// purchase the wallet can no longer pay is refused. Either way the match ends without cups.
 	/// </summary>

@@ -90,6 +90,8 @@ public class MatchTests
 		Assert.Equal("4.0.1.1.2.2", Global.matchInfo.ScoresToString());
 		Assert.True(Shows("resultTitle: You won!"));
 		Assert.True(Shows("resultScore: Bolivia 4 - 1 Brazil"));
+		Assert.True(Shows("playerName: Bolivia"));
+		Assert.True(Shows("opponentName: Brazil"));
 		Assert.True(Shows("playerKicks: OOOXO"));
 		Assert.True(Shows("opponentKicks: XXXXO"));
 		Host.Press("UIControl.QuitToMainAction");
