@@ -33,7 +33,7 @@ public static class Host
 			case "tap": Tap(w[1], w.Length > 2 ? int.Parse(w[2]) : 1); break;
 			case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1])); break;
 			case "swipe": Swipe(F(w[1]), F(w[2]), F(w[3])); break;
-			case "hit": Hit(w[1], w.Length > 2 ? int.Parse(w[2]) : 1); break;
+			case "hit": Hit(w[1], w.Length > 2 ? int.Parse(w[2]) : 1, w.Length > 3 ? w[3] : "Ball"); break;
 			case "wait": Wait(F(w[1])); return true;
 			case "invite": RealtimePlatform.Invite(); break;
 			case "screen": foreach (string s in Screen()) Console.WriteLine(s); return true;
@@ -96,11 +96,11 @@ public static class Host
 		if (g) Send(g, "OnMouseUp", "OnTouchUp", null);
 	}
 
-	/// <summary>The ball reaches the named trigger or collider.</summary>
-	public static void Hit(string name, int n = 1)
+	/// <summary>The ball ("Ball", or the one named) reaches the named trigger or collider.</summary>
+	public static void Hit(string name, int n = 1, string ballName = "Ball")
 	{
-		GameObject g = Named(name, n), ball = GameObject.Find("Ball");
-		if (g == null || ball == null) { Console.WriteLine("no active object " + (g == null ? name : "Ball")); return; }
+		GameObject g = Named(name, n), ball = GameObject.Find(ballName);
+		if (g == null || ball == null) { Console.WriteLine("no active object " + (g == null ? name : ballName)); return; }
 		Send(g, "OnTriggerEnter", null, ball.collider);
 		Send(g, "OnCollisionEnter", null, new Collision { collider = ball.collider }, "OnTriggerEnter");
 	}

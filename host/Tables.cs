@@ -263,6 +263,10 @@ public static class Tables
 		}
 
 		Add<Ball>("Ball").control = control;
+		// The other player's shot, replayed in a multiplayer challenge.
+		Ball opponentBall = Add<Ball>("BallOpponent");
+		opponentBall.control = control;
+		foreach (GameControllerChallengeMP mp in Object.FindObjectsOfType(typeof(GameControllerChallengeMP))) mp.ballMinion = opponentBall;
 		Add<GameTrigger>("Goal").type = GameTrigger.Type.Goal;
 		Add<GameTrigger>("Post").type = GameTrigger.Type.Gate;
 		Add<GameTrigger>("Out").type = GameTrigger.Type.Miss;

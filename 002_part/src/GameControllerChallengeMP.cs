@@ -562,7 +562,8 @@ public class GameControllerChallengeMP : GameControllerChallenge
 		GameObject shield  = levelController.list[index];
 		SPShield sp_shield = shield.GetComponent<SPShield>();
 		
-		if (args[1] == "Ball")
+		// The other copy's "Ball" is its own shot, and its "Opponent" is this copy's.
+		if (args[1] == "Opponent")
 		{
 			sp_shield.CollisionWithBall();
 		}

@@ -408,6 +408,13 @@ public class GameControllerPenaltyMP : GameControllerPenalty
 				return;
 			}
 		}
+		// The leader's results can come before this side's own end of the last turn has run; it
+		// runs first, or it would later move the tie-breaker round on by a turn.
+		if (IsInvoking("FinishTurnWithSlider") || IsInvoking("FinishTurn")) {
+			CancelInvoke("FinishTurnWithSlider");
+			CancelInvoke("FinishTurn");
+			FinishTurn();
+		}
 		matchInfo.LoadScores(arr);
 		
 		mpPhase = MPGamePhase.MatchResults;

@@ -132,33 +132,63 @@ public class MultiplayerTests : IDisposable
 
 	string Result(IEnumerable<string> screen) { return screen.FirstOrDefault(l => l.StartsWith("resultScore: ")); }
 
-	[Fact]
-	public void PenaltyMatchIsPlayedToItsEndWithTheSameScoreOnBothSides()
+	static bool TurnStarts(GameControllerPenaltyMP me) { return me.ui.swipeCanvas.activeSelf && !me.coinFlipModels.gameObject.activeSelf; }
+
+	/// <summary>
+	/// A penalty match with a bet of 100, I with nation 3, the other with 2; the other leads, or I
+	/// lead and shoot first (the toss set by the random seed). Each turn the shooter's copy swipes
+	/// and the keeper's says where the ball went, a goal when goal(turn, I shoot). Then my result
+	/// is "mine - theirs", the other's the mirror, and my wallet is up by the bet, won once, and
+	/// the given rewards.
+	/// </summary>
+	void PlayPenalty(bool iLeadAndShootFirst, Func<int, bool, bool> goal, string mine, string theirs, int rewards)
 	{
 		StartBoth();
-		InviteAndPickNations(false, 3, 2, true);
+		InviteAndPickNations(iLeadAndShootFirst, 3, 2, true);
 		GameControllerPenaltyMP me = null;
 		Assert.True(Until(() => (me = Object.FindObjectOfType<GameControllerPenaltyMP>()) != null && me.enabled, 10), "no multiplayer match");
+		if (iLeadAndShootFirst) {
+			UnityEngine.Random.seed = 0;
+			Assert.True(Until(() => TurnStarts(me), 10));
+			Assert.Equal(GameRole.Shooter, me.currentRole);
+		}
 		decimal wallet = Unibiller.GetCurrencyBalance("Money");
-		// Every shot of mine goes in; the other player's go in until the last round.
-		for (int turn = 0; turn < 10 && !me.ui.resultsPane.activeSelf; turn++) {
-			Assert.True(Until(() => me.ui.swipeCanvas.activeSelf && !me.coinFlipModels.gameObject.activeSelf, 10), "turn " + turn + " never starts");
+		for (int turn = 0; !me.ui.resultsPane.activeSelf; turn++) {
+			Assert.True(Until(() => TurnStarts(me) || me.ui.resultsPane.activeSelf, 10), "turn " + turn + " never starts");
+			if (me.ui.resultsPane.activeSelf) break;
 			Both(0.5f);
 			bool shooting = me.currentRole == GameRole.Shooter;
 			if (shooting) Host.Swipe(40, 200, 0.2f); else Other("swipe 40 200 0.2");
 			Both(2);
-			string target = shooting || turn < 8 ? "Goal" : "Keeper";
+			string target = goal(turn, shooting) ? "Goal" : "Keeper";
 			if (shooting) Other("hit " + target); else Host.Hit(target);
 			Assert.True(Until(() => !me.ui.swipeCanvas.activeSelf, 5), "turn " + turn + " never ends");
 		}
-		Assert.True(Until(() => me.ui.resultsPane.activeSelf, 5), "no result");
 		Both(1);
-		string mine = Global.nations[3].GetShareNationName(), theirs = Global.nations[2].GetShareNationName();
-		Assert.Equal("resultScore: " + mine + " 5 - 4 " + theirs, Result(Host.Screen()));
-		Assert.Equal("resultScore: " + theirs + " 4 - 5 " + mine, Result(Other("screen")));
-		Assert.Equal(wallet + 100, Unibiller.GetCurrencyBalance("Money")); // the bet, won once
+		string m = Global.nations[3].GetShareNationName(), t = Global.nations[2].GetShareNationName();
+		Assert.Equal("resultScore: " + m + " " + mine + " - " + theirs + " " + t, Result(Host.Screen()));
+		Assert.Equal("resultScore: " + t + " " + theirs + " - " + mine + " " + m, Result(Other("screen")));
+		Assert.Equal(wallet + 100 + rewards, Unibiller.GetCurrencyBalance("Money")); // the bet, won once
 		Assert.Empty(Engine.Errors);
 		Assert.DoesNotContain(otherLog, l => l.StartsWith("Error"));
+	}
+
+	[Fact]
+	public void PenaltyMatchIsPlayedToItsEndWithTheSameScoreOnBothSides()
+	{
+		// Every shot of mine goes in; the other player's go in until the last round.
+		PlayPenalty(false, (turn, shooting) => shooting || turn < 8, "5", "4", 0);
+	}
+
+	/// <summary>
+	/// I lead and shoot first, so the other's copy gets my results just as its own last kick ends:
+	/// 1-1 after five rounds, then the tie-breaker round is played once on both sides and ends
+	/// 2-1, with "Tie breaker!" (50) on top of the bet.
+	/// </summary>
+	[Fact]
+	public void PenaltyDrawGoesToSuddenDeathWhenTheLeaderShootsFirst()
+	{
+		PlayPenalty(true, (turn, shooting) => turn < 2 || turn >= 10 && shooting, "2", "1", 50);
 	}
 
 	[Fact]
@@ -173,16 +203,21 @@ public class MultiplayerTests : IDisposable
 		InviteAndPickNations(true, 3, 2);
 		GameControllerChallengeMP me = null;
 		Assert.True(Until(() => (me = Object.FindObjectOfType<GameControllerChallengeMP>()) != null && me.enabled, 10), "no multiplayer challenge");
-		// My ball knocks a shield down; then the clock runs out.
+		// My ball knocks a shield down (20), the other's replayed ball another (10); then the clock runs out.
 		Both(2);
 		Host.Swipe(40, 200, 0.2f);
 		Both(1);
 		Host.Hit("Shield");
+		Other("swipe 40 200 0.2");
+		Both(1);
+		Host.Hit("Shield", 2, "BallOpponent");
+		Both(1);
+		Assert.Contains("ScoreText: 10", Other("screen"));
 		Assert.True(Until(() => Host.Screen().Contains("goalsPlayer: 20"), 70), "no result");
 		Both(1);
-		Assert.Contains("goalsOpponent: 0", Host.Screen());
+		Assert.Contains("goalsOpponent: 10", Host.Screen());
 		List<string> theirs = Other("screen");
-		Assert.Contains("goalsPlayer: 0", theirs);
+		Assert.Contains("goalsPlayer: 10", theirs);
 		Assert.Contains("goalsOpponent: 20", theirs);
 		Assert.Empty(Engine.Errors);
 		Assert.DoesNotContain(otherLog, l => l.StartsWith("Error"));
