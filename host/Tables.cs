@@ -126,19 +126,19 @@ public static class Tables
 		ladder.SemiFinalFlags = new FlagLock[4];
 		ladder.FinalFlags = new FlagLock[2];
 
-		// One trophy a stadium of three divisions.
+		// One trophy a division, numbered from 0 as the divisions are.
 		ChampPane champPane = Add<ChampPane>("ChampPane");
 		champPane.trophySwipe = Add<TrophySwipe>(champPane, "Trophies");
-		champPane.cups = new Cup[5];
-		champPane.trophySwipe.trophys = new Transform[5];
-		for (int i = 0; i < 5; i++)
+		champPane.cups = new Cup[13];
+		champPane.trophySwipe.trophys = new Transform[13];
+		for (int i = 0; i < 13; i++)
 		{
 			champPane.cups[i] = Add<Cup>(champPane.trophySwipe, "Cup" + (i + 1));
 			champPane.cups[i].number = i;
 			champPane.trophySwipe.trophys[i] = champPane.cups[i].transform;
 		}
 		ChampWonPane champWon = Add<ChampWonPane>("ChampWonPane");
-		champWon.cups = new GameObject[5];
+		champWon.cups = new GameObject[13];
 
 		// The classic challenge pane: one card a stadium, named for its mode; one picker a challenge.
 		ChallengePane challenge = Add<ChallengePane>("ChallengePane");

@@ -79,6 +79,8 @@ public class DivisionPane : MMPane
 
 		DivisionSwipe.TurnOnColiders();
 		DivisionSwipe.Show();
+		// Opens the one-shot gate of DivisionCard.GoToPick again for this showing.
+		AdColonyInstantVideo.instance.buttonJump = true;
 
 		if(Global.Tutorial){
 			// Tutorial is started by name, so renaming the coroutine breaks this without a compile

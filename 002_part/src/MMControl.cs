@@ -273,6 +273,11 @@ using UnityEngine;
 			// Winning a division unlocks the next one, e.g. winning division 4 sets
 			// "DivisionUnlocked_5".
 			PlayerPrefs.SetInt("DivisionUnlocked_"+(Global.championship.division+1).ToString(), 1);
+			// One cup a division: unlockedTrophy is the highest division won.
+			if (Global.championship.division > Global.unlockedTrophy) {
+				Global.unlockedTrophy = Global.championship.division;
+				PlayerPrefs.SetInt("UnlockedTrophy", Global.unlockedTrophy);
+			}
 			// Cycles 1, 2, 3 across divisions, e.g. division 4 gives 4 % 3 + 1 = 2. Division / 3
 			// below then gives group 1.
 			int level = Global.championship.division % 3 + 1;

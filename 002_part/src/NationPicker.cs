@@ -28,6 +28,7 @@ public class NationPicker : MonoBehaviour
 		flag.renderer.material.mainTexture = Global.nations[nationNum].GetFlagTexture();
 		playerMark.SetActive(isPlayer);
 		opponentMark.SetActive(isOpponent);
+		RefreshLockStatus();
 	}
 
 	public void RefreshLockStatus() {

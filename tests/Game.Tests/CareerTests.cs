@@ -147,6 +147,8 @@ public class CareerTests
 
 		Assert.Equal("DivisionPane", Pane());
 		Assert.Equal(1, PlayerPrefs.GetInt("DivisionUnlocked_1"));
+		// The first division's cup.
+		Assert.Equal(0, PlayerPrefs.GetInt("UnlockedTrophy", -1));
 		Assert.False(ChampionshipInfo.CanLoad());
 		Assert.Equal(6, Global.Exp);
 		// The six gifts, "Did I win?" (50), "I'm number one!" (200) and "Skilled Team" (300: no goal conceded).
@@ -252,8 +254,11 @@ public class CareerTests
 	{
 		Veteran();
 		Launch();
-		Global.NewChampionship(0).AdvancePhase(3, 1);
-		Launch();
+		StartFirstDivision();
+		Global.championship.AdvancePhase(3, 1);
+		// Back to the main menu, and the championship again in the same run.
+		Host.Run("key Escape");
+		Host.Wait(3);
 		Host.Press("MMControl.ChampAction");
 		Host.Wait(2);
 		Assert.Contains("name: ObraTia", Host.Screen());
@@ -266,6 +271,7 @@ public class CareerTests
 		Continue();
 
 		Assert.Equal("ChampGroupPane", Pane());
+		Assert.Equal(5, Global.Energy);
 		Assert.All(Global.championship.groupTeams, t => Assert.Equal(0, t.played));
 		Assert.Equal(0, ChampionshipInfo.CreateAndLoad().currentRound);
 		Assert.Empty(Engine.Errors);

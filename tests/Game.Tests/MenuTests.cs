@@ -90,10 +90,9 @@ public class MenuTests
 		Assert.Empty(Engine.Errors);
 	}
 
-	[Fact]
-	public void ClassicChallengeStartsTheFirstChallengeOfTheOpenStadium()
+	/// <summary>Main menu, Challenge, the balls-only card, then the tile of that challenge.</summary>
+	static void PickClassicChallenge(string tile)
 	{
-		Launch();
 		Host.Press("MainPane.ChallengeAction");
 		Host.Wait(2);
 		// Only the balls-only card is open on a new save: a tap brings it to the centre, a second opens it.
@@ -101,13 +100,41 @@ public class MenuTests
 		Host.Wait(2);
 		Tap("ShootingTargetsB");
 		Host.Wait(1.5f);
-		Tap("Challenge1");
+		Tap(tile);
 		Host.Wait(2);
+	}
 
+	[Fact]
+	public void ClassicChallengeWonPaysAndOpensTheNextChallenge()
+	{
+		Launch();
+		PickClassicChallenge("Challenge1");
 		Assert.Equal("Stadium03", Application.loadedLevelName);
 		Assert.Equal(MatchInfo.GameMode.ChallengeSP, Global.matchInfo.gameMode);
 		Assert.Equal(2, Global.matchInfo.stadiumNum);
 		Assert.Equal(0, Global.matchInfo.challengeNum);
+		for (int i = 1; i <= 3; i++)
+		{
+			Host.Swipe(0, 200, 0.2f);
+			Host.Frames(2);
+			Host.Hit("Shield", i);
+			Host.Hit("Goal");
+			Host.Wait(0.5f);
+		}
+		Host.Wait(3);
+		Assert.Contains("LabelUp_text: you won!", Host.Screen());
+		Host.Press("WinPopup.Continue");
+		Host.Wait(4);
+		Assert.Equal(75, Coins());
+		Host.Run("key Escape");
+		Host.Wait(2);
+		Host.Run("key Escape");
+		Host.Wait(2);
+		PickClassicChallenge("Challenge2");
+
+		Assert.Equal("Stadium03", Application.loadedLevelName);
+		Assert.Equal(1, Global.matchInfo.challengeNum);
+		Assert.Equal(1, PlayerPrefs.GetInt("unlockedChallenge"));
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -212,11 +239,13 @@ public class MenuTests
 		Launch(1200);
 		Host.Press("MainPane.TrainingAction");
 		Host.Wait(4);
-		Tap("nationPicks6");
+		// The second page's first tile, nation 16, locked.
+		Host.Press("NationPickPane.PageUp");
+		Tap("nationPicks0");
 		Assert.Equal("200", Find<UnlockWindow>().priceTM.text);
 		Host.Press("UnlockWindow.UnlockAction");
-		Tap("nationPicks6");
-		Tap("nationPicks6");
+		Tap("nationPicks0");
+		Tap("nationPicks0");
 		Host.Wait(5);
 		Tap("Stadium2");
 		Assert.Equal("1000", Find<UnlockWindow>().priceTM.text);
@@ -227,9 +256,9 @@ public class MenuTests
 		Tap("Stadium2");
 		Host.Wait(2);
 
-		Assert.Equal('1', PlayerPrefs.GetString("UnTData")[6]);
+		Assert.Equal('1', PlayerPrefs.GetString("UnTData")[16]);
 		Assert.Equal("1100", PlayerPrefs.GetString("UnSData"));
-		Assert.Same(Global.nations[6], Global.matchInfo.player);
+		Assert.Same(Global.nations[16], Global.matchInfo.player);
 		Assert.Equal(1, Global.matchInfo.stadiumNum);
 		Assert.Empty(Engine.Errors);
 	}
@@ -254,12 +283,12 @@ public class MenuTests
 	public void TrophiesShowTheWonCupsAndATapGoesToTheChampionship()
 	{
 		Launch();
-		// Two trophies won, as Global.Init reads them from "UnlockedTrophy" (nothing writes that key yet).
+		// Two trophies won: the first two divisions.
 		Global.unlockedTrophy = 1;
 		Host.Press("MainPane.TrophyAction");
 		Host.Wait(2);
 		ChampPane pane = Find<ChampPane>();
-		Assert.Equal(new[] { false, false, true, true, true }, pane.cups.Select(c => c.cupPrefab.material == c.lockedMaterial));
+		Assert.Equal(Enumerable.Range(0, 13).Select(i => i > 1), pane.cups.Select(c => c.cupPrefab.material == c.lockedMaterial));
 		Tap("Trophies");
 		Host.Wait(2);
 
