@@ -56,7 +56,7 @@ public class ChallengeTests : IDisposable
 		foreach (var h in hits) Host.Hit(h.name, h.n);
 		Host.Wait(0.5f);
 	}
-	static void ShieldShot(int n) { Shot(("Shield", n), ("Goal", 1)); }
+	internal static void ShieldShot(int n) { Shot(("Shield", n), ("Goal", 1)); }
 	static void Miss() { Shot(("Out", 1)); }
 
 	static string Text(string name) { return Object.FindObjectsOfType(typeof(TextMesh)).Cast<TextMesh>().First(t => t.name == name).text; }

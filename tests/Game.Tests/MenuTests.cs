@@ -113,14 +113,7 @@ public class MenuTests
 		Assert.Equal(MatchInfo.GameMode.ChallengeSP, Global.matchInfo.gameMode);
 		Assert.Equal(2, Global.matchInfo.stadiumNum);
 		Assert.Equal(0, Global.matchInfo.challengeNum);
-		for (int i = 1; i <= 3; i++)
-		{
-			Host.Swipe(0, 200, 0.2f);
-			Host.Frames(2);
-			Host.Hit("Shield", i);
-			Host.Hit("Goal");
-			Host.Wait(0.5f);
-		}
+		for (int i = 1; i <= 3; i++) ChallengeTests.ShieldShot(i);
 		Host.Wait(3);
 		Assert.Contains("LabelUp_text: you won!", Host.Screen());
 		Host.Press("WinPopup.Continue");
