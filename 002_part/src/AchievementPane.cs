@@ -300,6 +300,15 @@ public class AchievementPane : MMPane {
 		for (int i = 0; i < AchievementPenalty.Length; ++i) {
 			AchievementPenalty[i].SetActive(false, 0.5f);
 		}
+		for (int i = 0; i < AchievementShootingTarget.Length; ++i) {
+			AchievementShootingTarget[i].SetActive(false, 0.5f);
+		}
+		for (int i = 0; i < AchievementBeatTheClock.Length; ++i) {
+			AchievementBeatTheClock[i].SetActive(false, 0.5f);
+		}
+		for (int i = 0; i < AchievementOther.Length; ++i) {
+			AchievementOther[i].SetActive(false, 0.5f);
+		}
 
         Invoke("HidingFinished", 0.5f);
 	}

@@ -44,13 +44,6 @@ public class DivisionSwipe : MonoBehaviour {
             OldActualPosition = (int)ActualPosition;
             actualPosition += kick;
 
-            for (int i = 0; i < Cards.Length; i++) {
-                Cards[i].gameObject.transform.localPosition = new Vector3( 220 * (actualPosition + i), -60, Mathf.Abs((actualPosition + i) * 20));
-                Cards[i].gameObject.transform.localScale    = new Vector3(  1f - Mathf.Abs((actualPosition + i) * 0.1f),
-                                                                            1f - Mathf.Abs((actualPosition + i) * 0.1f),
-                                                                            1f - Mathf.Abs((actualPosition + i) * 0.1f));
-            }
-
             // The clamps also kill the momentum, so a fling stops dead at either end.
             if (actualPosition > 0) {
                 kick = 0;
@@ -62,12 +55,20 @@ public class DivisionSwipe : MonoBehaviour {
                 actualPosition = - (Cards.Length - 1);
             }
 
+            for (int i = 0; i < Cards.Length; i++) {
+                Cards[i].gameObject.transform.localPosition = new Vector3( 220 * (actualPosition + i), -60, Mathf.Abs((actualPosition + i) * 20));
+                Cards[i].gameObject.transform.localScale    = new Vector3(  1f - Mathf.Abs((actualPosition + i) * 0.1f),
+                                                                            1f - Mathf.Abs((actualPosition + i) * 0.1f),
+                                                                            1f - Mathf.Abs((actualPosition + i) * 0.1f));
+            }
+
 
             // Decays by 1/30 per frame. For example, a kick of 0.3 takes about 74 frames to fall
             // under 0.025.
             kick -= kick / 30f;
         } else if (kick != 0 && onTouch == false) {
-            StartCoroutine(SetAtNearest());
+            kick = 0;
+            StartCoroutine("SetAtNearest");
         }
 
         if (OldActualPosition != (int)ActualPosition)   {
@@ -178,7 +179,7 @@ public class DivisionSwipe : MonoBehaviour {
         // first.
         if (Mathf.Abs (kick) < 0.01f) {
             kick = 0;
-            StartCoroutine(SetAtNearest());
+            StartCoroutine("SetAtNearest");
         }
         onTouch = false;
     }
@@ -192,13 +193,13 @@ public class DivisionSwipe : MonoBehaviour {
         if (actualPosition - Mathf.RoundToInt(actualPosition) > 0.05) {
             actualPosition -= 0.03f;
             yield return null;
-            StartCoroutine(SetAtNearest());
+            StartCoroutine("SetAtNearest");
         }
         else if (actualPosition - Mathf.RoundToInt(actualPosition) < - 0.05)
         {
             actualPosition += 0.03f;
             yield return null;
-            StartCoroutine(SetAtNearest());
+            StartCoroutine("SetAtNearest");
         }
         else
         {

@@ -36,11 +36,6 @@ public class GallerySwipe : MonoBehaviour {
 		if (Mathf.Abs(kick) > 0.025f) {
 			OldActualPosition = (int)ActualPosition;			
 				actualPosition += kick;
-				for (int i = 0; i < Cards.Length; i++) {
-					// A card two slots from centre sits 40 back in z and scales to 0.8.
-					Cards[i].gameObject.transform.localPosition = new Vector3((actualPosition + i) * 520, -10, Mathf.Abs((actualPosition + i) * 20));
-					Cards[i].gameObject.transform.localScale = new Vector3(1 - Mathf.Abs((actualPosition + i) * 0.1f), 1 - Mathf.Abs((actualPosition + i) * 0.1f), 1 - Mathf.Abs((actualPosition + i) * 0.1f));
-				}
 				// Reaching either end clamps the position and kills the momentum.
 				if (actualPosition > 0) {
 					kick = 0;
@@ -50,12 +45,18 @@ public class GallerySwipe : MonoBehaviour {
 					kick = 0;
 					actualPosition = -(Cards.Length - 1);
 				}
+				for (int i = 0; i < Cards.Length; i++) {
+					// A card two slots from centre sits 40 back in z and scales to 0.8.
+					Cards[i].gameObject.transform.localPosition = new Vector3((actualPosition + i) * 520, -10, Mathf.Abs((actualPosition + i) * 20));
+					Cards[i].gameObject.transform.localScale = new Vector3(1 - Mathf.Abs((actualPosition + i) * 0.1f), 1 - Mathf.Abs((actualPosition + i) * 0.1f), 1 - Mathf.Abs((actualPosition + i) * 0.1f));
+				}
 				kick = kick - (kick/30);													
 		} else {
 			// Once the momentum fades, the gallery snaps to a whole card, but not while a finger
 			// is still down.
 			if (kick != 0 && !onTouch) {
-				StartCoroutine(SetAtNearest());
+				kick = 0;
+				StartCoroutine("SetAtNearest");
 			}
 		}	
 		// (int) truncates toward zero, so the click plays on crossing each whole card position.
@@ -126,7 +127,7 @@ public class GallerySwipe : MonoBehaviour {
 		kick = kick + (startPosition + Camera.main.ScreenToViewportPoint(Input.mousePosition).x * 5)/3;
 		if (Mathf.Abs(kick) < 0.01f) {
 			kick = 0;
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 		}
 		onTouch = false;		
 	}
@@ -137,11 +138,11 @@ public class GallerySwipe : MonoBehaviour {
 		if (actualPosition - Mathf.RoundToInt(actualPosition) > 0.05) {
 			actualPosition = actualPosition - 0.01f;									
 			yield return null;
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 		} else if (actualPosition - Mathf.RoundToInt(actualPosition) < -0.05) {
 			actualPosition = actualPosition + 0.01f;											
 			yield return null;
-			StartCoroutine(SetAtNearest());		
+			StartCoroutine("SetAtNearest");		
 		} else {
 			kick = 0;		
 				SwipeClick.volume = Options.soundVolume;

@@ -35,14 +35,6 @@ public class ShopSwipe : MonoBehaviour {
 		{
 			OldActualPosition = (int)ActualPosition;
 			actualPosition += kick;
-			for (int i = 0; i < shopCards.Length; i++)
-			{
-				// Example: actualPosition -2, card 3 gives offset 1, so x 220, z 20, scale 0.9.
-				// Cards further out sit deeper and smaller.
-				shopCards[i].gameObject.transform.localPosition = new Vector3(220f*(actualPosition+i), -60, Mathf.Abs((actualPosition+i)*20f));
-				shopCards[i].gameObject.transform.localScale = new Vector3(1-Mathf.Abs((actualPosition+i)*0.1f), 1-Mathf.Abs((actualPosition+i)*0.1f),1-Mathf.Abs((actualPosition+i)*0.1f));
-				
-			}
 			if (actualPosition>0)
 			{
 				kick=0;
@@ -53,12 +45,23 @@ public class ShopSwipe : MonoBehaviour {
 				kick=0;
 				actualPosition = -shopCards.Length+1;
 			}
+			for (int i = 0; i < shopCards.Length; i++)
+			{
+				// Example: actualPosition -2, card 3 gives offset 1, so x 220, z 20, scale 0.9.
+				// Cards further out sit deeper and smaller.
+				shopCards[i].gameObject.transform.localPosition = new Vector3(220f*(actualPosition+i), -60, Mathf.Abs((actualPosition+i)*20f));
+				shopCards[i].gameObject.transform.localScale = new Vector3(1-Mathf.Abs((actualPosition+i)*0.1f), 1-Mathf.Abs((actualPosition+i)*0.1f),1-Mathf.Abs((actualPosition+i)*0.1f));
+				
+			}
 			// Momentum decays by 1/30 per frame, so it depends on frame rate.
 			kick-=kick/30;
 		}
 		else 
 			if (kick!=0&&onTouch==false)
-			StartCoroutine(SetAtNearest());
+		{
+			kick = 0f;
+			StartCoroutine("SetAtNearest");
+		}
 		
 		// The int cast truncates toward zero, so -1.5 counts as -1. The click and highlight fire
 		// when the position crosses a whole card.
@@ -191,7 +194,7 @@ public class ShopSwipe : MonoBehaviour {
 		if (Mathf.Abs(kick)<0.01f)
 		{
 			kick = 0f;
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 		}
 		
 		onTouch = false;
@@ -207,7 +210,7 @@ public class ShopSwipe : MonoBehaviour {
 		{
 			actualPosition -= 0.03f;
 			yield return null;
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 			
 		}
 		else
@@ -215,7 +218,7 @@ public class ShopSwipe : MonoBehaviour {
 		{
 			actualPosition += 0.03f;
 			yield return null;	
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 		}
 		else
 		{

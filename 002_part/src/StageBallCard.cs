@@ -206,8 +206,8 @@ public class StageBallCard : MonoBehaviour
 
 	void SetAtZero()
 	{
-		// Tween duration in seconds, e.g. position -1 and Stage 3 give 4.
-		float cupsChange = Mathf.Abs(control.ActualPosition - Stage);
+		// Tween duration in seconds, one a card to travel: e.g. position -1 and Stage 3 give 2.
+		float cupsChange = Mathf.Abs(control.ActualPosition + Stage);
 		
 		control.ActualPosition = -Stage;
 		for (int i = 0; i < control.panes.Length; i++)

@@ -35,6 +35,16 @@ public class StageBallSwipe : MonoBehaviour {
 			if(Mathf.Abs(kick) > 0.025f){	
 				OldActualPosition = (int) ActualPosition;	
 				actualPosition += kick;
+				// Clamping happens after the move, so reaching either end stops coasting at once.
+				if(actualPosition > 0){
+					kick = 0;
+					actualPosition = 0;
+				}
+				if(actualPosition < - (stageCards.Length - 1)){
+					kick = 0;
+					actualPosition = - (stageCards.Length - 1);
+				}
+				
 				for(int i = 0; i < stageCards.Length; i++){
 					// Card i sits 220 units per step from the centre and 20 units further back per
 					// step. At position -1.5, card 2 is at x 110, z 10.
@@ -47,20 +57,11 @@ public class StageBallSwipe : MonoBehaviour {
 					                                                            1 - Mathf.Abs((actualPosition + i)*0.1f)	
 					                                                            );
 				}
-				
-				// Clamping happens after the move, so reaching either end stops coasting at once.
-				if(actualPosition > 0){
-					kick = 0;
-					actualPosition = 0;
-				}
-				if(actualPosition < - (stageCards.Length - 1)){
-					kick = 0;
-					actualPosition = - (stageCards.Length - 1);
-				}
 				kick -= kick/30f;
 			}
 			else if (kick != 0 && !onTouch){
-				StartCoroutine(SetAtNearest());				
+				kick = 0;
+				StartCoroutine("SetAtNearest");				
 			}
 			// The int cast truncates toward zero, so -0.4 and 0.0 both give 0. The click sounds
 			// when the position crosses a whole number.
@@ -161,7 +162,7 @@ public class StageBallSwipe : MonoBehaviour {
 				// A release with almost no flick snaps straight away instead of coasting.
 				if(Mathf.Abs(kick) < 0.01f){
 					kick = 0;
-					StartCoroutine(SetAtNearest());
+					StartCoroutine("SetAtNearest");
 				}
 				onTouch = false;				
 			}
@@ -176,12 +177,12 @@ public class StageBallSwipe : MonoBehaviour {
 				if (actualPosition - Mathf.RoundToInt(actualPosition) > 0.05){
 					actualPosition -= 0.03f;
 					yield return null;
-					StartCoroutine(SetAtNearest());
+					StartCoroutine("SetAtNearest");
 				}
 				else if (actualPosition - Mathf.RoundToInt(actualPosition) < -0.05){
 					actualPosition += 0.03f;
 					yield return null;
-					StartCoroutine(SetAtNearest());
+					StartCoroutine("SetAtNearest");
 				}
 				else {
 					actualPosition = Mathf.RoundToInt(actualPosition);		

@@ -59,7 +59,7 @@ public class StageCard : MonoBehaviour {
 				show.GoToPick(cardNum);
 			}
 			else {			
-				StartCoroutine(SetAtZero());
+				StartCoroutine("SetAtZero");
 			}
 		}
 		
@@ -79,12 +79,12 @@ public class StageCard : MonoBehaviour {
 		if(this.transform.localPosition.x > 1){
 			control.ActualPosition-=0.04f;	
 			yield return new WaitForSeconds(0.00001f);
-			StartCoroutine(SetAtZero());        
+			StartCoroutine("SetAtZero");        
 		}
 		else if (this.transform.localPosition.x < -1){
 			control.ActualPosition+=0.04f;		
 			yield return new WaitForSeconds(0.00001f);
-			StartCoroutine(SetAtZero());
+			StartCoroutine("SetAtZero");
 		}
 		else {
 			control.ActualPosition = Mathf.RoundToInt(control.ActualPosition);

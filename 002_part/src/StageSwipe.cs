@@ -60,7 +60,7 @@ public class StageSwipe : MonoBehaviour {
 	public void OnTouchUp1(){		
 		// Only presses longer than 0.15 s snap here. Shorter taps are left to StageCard.
 		if(Time.time - time > 0.15f){	
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 		}
 	}
 	
@@ -73,12 +73,12 @@ public class StageSwipe : MonoBehaviour {
 			actualPosition -= 0.004f;			
 			// A wait this short resumes on the next frame.
 			yield return new WaitForSeconds(0.00001f);
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 		}
 		else if (actualPosition - Mathf.RoundToInt(actualPosition) < -0.01){
 			actualPosition += 0.004f;
 			yield return new WaitForSeconds(0.00001f);
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 		}
 		else {
 			actualPosition = Mathf.RoundToInt(actualPosition);

@@ -57,7 +57,7 @@ public class StageTimeCard : MonoBehaviour {
 				show.GoToPick(cardNum);
 			}
 			else {			
-				StartCoroutine(SetAtZero());
+				StartCoroutine("SetAtZero");
 			}
 		}
 		
@@ -77,12 +77,12 @@ public class StageTimeCard : MonoBehaviour {
 		if(this.transform.localPosition.x > 1){
 			control.ActualPosition-=0.04f;	
 			yield return new WaitForSeconds(0.00001f);
-			StartCoroutine(SetAtZero());        
+			StartCoroutine("SetAtZero");        
 		}
 		else if (this.transform.localPosition.x < -1){
 			control.ActualPosition+=0.04f;		
 			yield return new WaitForSeconds(0.00001f);
-			StartCoroutine(SetAtZero());
+			StartCoroutine("SetAtZero");
 		}
 		else {
 			control.ActualPosition = Mathf.RoundToInt(control.ActualPosition);

@@ -60,7 +60,7 @@ public class StageTimeSwipe : MonoBehaviour {
 	public void OnTouchUp1(){		
 		// Short taps are not snapped here; the card's own SetAtZero handles them.
 		if(Time.time - time > 0.15f){	
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 		}
 	}
 	
@@ -71,12 +71,12 @@ public class StageTimeSwipe : MonoBehaviour {
 		if (actualPosition - Mathf.RoundToInt(actualPosition) > 0.01){
 			actualPosition -= 0.004f;			
 			yield return new WaitForSeconds(0.00001f);
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 		}
 		else if (actualPosition - Mathf.RoundToInt(actualPosition) < -0.01){
 			actualPosition += 0.004f;
 			yield return new WaitForSeconds(0.00001f);
-			StartCoroutine(SetAtNearest());
+			StartCoroutine("SetAtNearest");
 		}
 		else {
 			actualPosition = Mathf.RoundToInt(actualPosition);

@@ -269,6 +269,12 @@ public class MenuTests
 		Assert.True(cards.Single(c => c.Name.text == "Work it out").Unlocked);
 		Assert.False(cards.Single(c => c.Name.text == "Did I win?").Unlocked);
 		Assert.All(cards, c => Assert.True(c.gameObject.activeInHierarchy));
+		// Back hides the pane with the cards of all four kinds.
+		AchievementPane pane = Find<AchievementPane>();
+		Host.Run("key Escape");
+		Host.Wait(2);
+		Assert.All(pane.AchievementPenalty.Concat(pane.AchievementShootingTarget).Concat(pane.AchievementBeatTheClock).Concat(pane.AchievementOther),
+			c => Assert.False(c.gameObject.activeSelf));
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -300,6 +306,59 @@ public class MenuTests
 		Assert.Same(pane, Current());
 		Assert.Equal(pane.Gallery, pane.swipe.Cards.Select(c => c.BG.renderer.material.mainTexture));
 		Assert.Equal(new[] { 0f, 520f, 1040f }, pane.swipe.Cards.Take(3).Select(c => c.transform.localPosition.x));
+		Assert.Empty(Engine.Errors);
+	}
+
+	/// <summary>
+	/// Each carousel, opened from its button: a fling past its first card stops with the cards in
+	/// their slots; a slow release snaps one step a frame; a finger put down stops the snap.
+	/// </summary>
+	[Theory]
+	[InlineData("MMControl.ShowGalleryAction", 0.01f)]
+	[InlineData("MMControl.ChampAction", 0.03f)]
+	[InlineData("MainPane.ShopAction", 0.03f)]
+	[InlineData("MainPane.BallModeAction", 0.03f)]
+	public void CarouselSettlesOnACardAndStopsUnderTheFinger(string open, float step)
+	{
+		Launch();
+		Host.Press(open);
+		Host.Wait(3);
+		MonoBehaviour swipe = open.EndsWith("ShowGalleryAction") ? Find<GalleryPane>().swipe
+			: open.EndsWith("ChampAction") ? Find<DivisionPane>().DivisionSwipe
+			: open.EndsWith("ShopAction") ? Find<ShopPane>().shopswipe
+			: (MonoBehaviour)Object.FindObjectsOfType(typeof(StageBallPane)).Cast<StageBallPane>().First(p => p.Mode == StageBallPane.ModeEnum.BallMode).stageSwipe;
+		PropertyInfo position = swipe.GetType().GetProperty("ActualPosition");
+		Component first = ((Component[])swipe.GetType().GetFields().First(f => f.FieldType.IsArray && typeof(Component).IsAssignableFrom(f.FieldType.GetElementType())).GetValue(swipe))[0];
+		Func<float> at = () => (float)position.GetValue(swipe);
+		Action<string> send = m => swipe.GetType().GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(swipe, null);
+		Action<float> finger = x => Input.MouseMove(new Vector3(x, 300, 0));
+
+		// A long fling to the right runs past the first card.
+		Input.MouseDown(new Vector3(200, 300, 0));
+		send("OnMouseDown");
+		for (int i = 1; i <= 5; i++) { Engine.Frame(); finger(200 + 400 * i); send("OnMouseDrag"); }
+		send("OnMouseUp");
+		Host.Wait(2);
+		Assert.Equal(0f, at());
+		Assert.Equal(0f, first.transform.localPosition.x);
+
+		// A drag of 1.27 cards whose last step is slow: the snap back to the card moves a step a frame.
+		Input.MouseDown(new Vector3(900, 300, 0));
+		send("OnMouseDown");
+		finger(600); send("OnMouseDrag");
+		finger(575); send("OnMouseDrag");
+		send("OnMouseUp");
+		float last = at();
+		for (int i = 0; i < 4; i++) { Engine.Frame(); Assert.InRange(Math.Abs(at() - last), 0f, step + 0.001f); last = at(); }
+
+		// A finger put down mid-snap holds the carousel where it is.
+		send("OnMouseDown");
+		float held = at();
+		Host.Frames(10);
+		Assert.Equal(held, at());
+		send("OnMouseUp");
+		Host.Wait(2);
+		Assert.Equal(-1f, at());
 		Assert.Empty(Engine.Errors);
 	}
 
