@@ -310,8 +310,8 @@ public class GameControllerPenalty : GameControllerBase {
 		// cancellation.
 		CancelInvoke("LaunchRandomBall");
 		CancelInvoke("FinishTurnWithSlider");
-		FinishTurn();
 		Reset();
+		StartTurn();
 	}
 
 	protected void SetRole(GameRole role) {
@@ -394,6 +394,8 @@ public class GameControllerPenalty : GameControllerBase {
 		timescaleInterpolator.Stop();
 		CancelInvoke("TurnTimeout");
 		CancelInvoke("LaunchRandomBall");
+		CancelInvoke("FinishTurnWithSlider");
+		CancelInvoke("FinishTurn");
 		StartMatch();
 	}
 

@@ -93,6 +93,7 @@ public class GameControllerTutorial : GameControllerPenalty
 		// Cancels pending turn ends so each result is shown once, then the turn ends after 0.7 s.
 		CancelInvoke("TurnTimeout");
 		CancelInvoke("FinishTurn");
+		CancelInvoke("FinishTurnWithSlider");
 		ui.shotResultPopup.Play(shotResult, currentRole == GameRole.Keeper);
 		Invoke("FinishTurnWithSlider", 0.7f);
 	}
@@ -221,7 +222,8 @@ public class GameControllerTutorial : GameControllerPenalty
 			|| shotResult == ShotResult.Gate || shotResult == ShotResult.TryAgain) {
 			
 			// Only in stage 0 does a goal count and advance. From stage 1 a conceded goal means
-			// TryAgain, even over an earlier Save.
+			// TryAgain, even over an earlier Save, whose stage advance it takes back.
+			if (shotResult == ShotResult.Save) stage--;
 			if (stage < 1){
 				shotResult = ShotResult.Goal;
 				stage++;

@@ -202,6 +202,29 @@ public class MatchTests
 		WaitFor(() => Shows("opponentScore: 1"));
 		Assert.Equal("0.0.0.1.0.0", Global.matchInfo.ScoresToString());
 		Assert.False(control.ui.resultsPane.activeSelf);
+
+		// A restart while that kick's result is still up: the old turn does not end in the new match.
+		Host.Press("UIControl.RestartMatchAction");
+		Host.Wait(2);
+		Assert.Equal(GameRole.Keeper, control.currentRole);
+		Assert.Equal("0.0.0.0.0.0", Global.matchInfo.ScoresToString());
+		Assert.Empty(Engine.Errors);
+	}
+
+	/// <summary>The pause menu's swap, in a match: the turn starts again in the other role.</summary>
+	[Fact]
+	public void SwappingRolesRestartsTheTurnInTheOtherRole()
+	{
+		StartPenalty();
+		WaitFor(() => control.isReadyForSwipe);
+		Host.Press("UIControl.SwapRolesAction");
+		Host.Wait(1);
+
+		Assert.Equal(GameRole.Shooter, control.currentRole);
+		Assert.True(control.isReadyForSwipe);
+		Kick("Goal");
+		WaitFor(() => Shows("playerScore: 1"));
+		Assert.Equal("1.0.0.0.0.0", Global.matchInfo.ScoresToString());
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -258,6 +281,12 @@ public class MatchTests
 		Host.Wait(3);
 		Assert.Equal(GameRole.Keeper, control.currentRole);
 		Assert.Equal(0f, Time.timeScale);
+		// Saved, but the ball rolls in: that is "Try again", and the save is asked once more.
+		Kick("Keeper", "Goal");
+		WaitFor(() => Shows("label: Try again"));
+		Host.Wait(3);
+		Assert.Equal("Stadium01", Application.loadedLevelName);
+		Assert.Equal(GameRole.Keeper, control.currentRole);
 		Kick("Keeper");
 		WaitFor(() => Shows("label: Great save!"));
 		Host.Wait(2);
