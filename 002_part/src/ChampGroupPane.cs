@@ -222,7 +222,7 @@ public class ChampGroupPane : MMPane
 			Teams[i].Flag.renderer.material.mainTexture = Global.championship.groupTeams[i].nation.GetFlagTexture();
 			Teams[i].nationnum = Global.championship.groupTeams[i].nation.num;
 			Teams[i].TeamName.text = Global.championship.groupTeams[i].nation.GetShareNationName();
-			
+			Teams[i].Player = false;
 		}
 		Teams[0].Player = true;
 	}

@@ -12,8 +12,10 @@ public partial class ChampGroupTeam {
 		} else {
 			if (t1.pointDiff > t2.pointDiff) {
 				return 1;
-			} else {
+			} else if (t1.pointDiff < t2.pointDiff) {
 				return -1;
+			} else {
+				return 0;
 			}
 		}
 	}

@@ -47,11 +47,12 @@ public class ChampLadderPane : MMPane
 	}
 
 	/// <summary>
-	/// The player lost, so the player's own flag in slot 0 is locked.
+	/// The player lost, so the player's own flag in slot 0 is locked and stored as "Q0".
 	/// </summary>
 	public void QuarterLose()
 	{
 		QuarterFinalFlags[0].Invoke ("Lock", 0);
+		PlayerPrefs.SetInt ("Q" + 0, 1);
 	}
 
 	/// <summary>
@@ -353,7 +354,7 @@ public class ChampLadderPane : MMPane
 			break;
 		case ChampionshipInfo.ChampionshipPhase.Semi:
 			if (!Global.championship.LadderAnimaion) {
-				SemiFinal ();
+				QuarterFinal ();
 			}
 			StartQuarter ();
 			break;

@@ -319,6 +319,8 @@ public class ChampionshipInfo {
         PlayerPrefs.SetString("CurrentNations", str0);
 
 		PlayerPrefs.SetInt("Eliminated", eliminated.ToBit());
+		PlayerPrefs.SetInt("PlayerLadderPos", playerLadderPos);
+		PlayerPrefs.SetInt("RoundsWon", roundsWon);
 		PlayerPrefs.SetInt("CurrentRound", currentRound);
 		
 		PlayerPrefs.SetInt("CurrentScorePlayer", currentPlayerScore);
@@ -359,9 +361,9 @@ public class ChampionshipInfo {
 					for (int i = 0; i < 4; i++)
 						currentNations.Remove(groupTeams[i].nation);
 					
-					// currentRound indexes groupTeams here, so it must lie in 0..3 during the
-					// group stage.
-					currentOpponent = groupTeams[currentRound].nation;
+					// Slot 0 is the player, so after currentRound matches the next opponent is
+					// groupTeams[currentRound + 1]; once all three are played it stays the last.
+					currentOpponent = groupTeams[Mathf.Min(currentRound + 1, 3)].nation;
 					break;
 				case ChampionshipPhase.Quarter:
 					// Each later phase also reloads the earlier tables from the keys that older

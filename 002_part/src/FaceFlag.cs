@@ -32,11 +32,11 @@ public class FaceFlag : MonoBehaviour {
 		Click.volume = Options.soundVolume;
 		Click.Play();
 
-		// There is no return here. Init leaves every card unlocked during the tutorial, so the
-		// else branch below also runs and saves the face.
+		// In the tutorial the face is saved only once the popup's Choose confirms it.
 		if (Global.Tutorial) {							
 			Player.renderer.materials[0].mainTexture = Global.faces[facenum].GetBodyTexture();
 			control.Popuphelper.WantChooseMenu(Global.faces[facenum].GetShareBodyName(), this, string.Empty, this, "Choose");
+			return;
 		}
 
 		if (locked) {			

@@ -420,8 +420,8 @@ public class WinPopup : MonoBehaviour {
 	}
 
 	private void Continue() {
-		// Gift is zeroed right after crediting. A second Continue, for example Escape pressed
-		// again before Destroy runs, then credits nothing more.
+		// Gift is zeroed right after crediting, so a second Continue before Destroy runs credits
+		// nothing more.
 		Unibiller.CreditBalance("Money", Gift);
 		Gift = 0;
         ShopController.CheckAchievement();
@@ -483,8 +483,9 @@ public class WinPopup : MonoBehaviour {
         // always pick LevelUp.
         Global.Challenge = -1;
 
-        // destroy window after delay
+        // destroy window after delay; until then Escape no longer continues it
         Destroy(gameObject, 1.1f);
+        enabled = false;
 	}
 
 	/// <summary>
@@ -548,16 +549,16 @@ public class WinPopup : MonoBehaviour {
 		// This is the stored cup count for this challenge. Comparing against it keeps a replay
 		// from paying again for cups already counted.
 		int CupsWon = PlayerPrefs.GetInt("WinChallenge" + Global.Challenge, 0);
-        // Exp grows by the difference between this run's cups and the stored count.
-        Global.Exp += Global.Cups - CupsWon;
+        // Exp grows by the cups this run has beyond the stored count.
+        Global.Exp += Mathf.Max(0, Global.Cups - CupsWon);
         for (int i = 1; i <= 3; i++)
         {
             // Only cups not earned in an earlier run pay out, each worth 10*i plus 5 per tier. At
             // tier 1, with one cup before and three now, the reward is 16 + (20+5) + (30+5) = 76.
             if (Global.Cups >= i && CupsWon < i) gift += 10 * i + Global.Challenge % 60 / 12 * 5;
         }
-		// Stores this run's cup count as the value the next run is compared against.
-		PlayerPrefs.SetInt("WinChallenge" + Global.Challenge, Global.Cups);
+		// Stores the best cup count as the value the next run is compared against.
+		PlayerPrefs.SetInt("WinChallenge" + Global.Challenge, Mathf.Max(Global.Cups, CupsWon));
 		Gift = gift;
 
 		Control = control;

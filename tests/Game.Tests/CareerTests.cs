@@ -87,6 +87,12 @@ public class CareerTests
 		Launch();
 		Assert.Contains("NewsPaperText1: Dead!", Host.Screen());
 		Continue();
+		// A face tapped and its popup cancelled saves nothing.
+		Host.Tap("faceflags3");
+		Host.Wait(1);
+		Host.Tap("ButonLeft");
+		Host.Wait(1);
+		Assert.False(PlayerPrefs.HasKey("PlayerFace"));
 		Host.Tap("faceflags2");
 		Host.Wait(1);
 		Host.Tap("ButonRight");
@@ -170,6 +176,19 @@ public class CareerTests
 			Assert.Contains("Score_text: 0:5", Host.Screen());
 			Continue("LosePopup");
 			Assert.Equal("ChampGroupPane", Pane());
+			if (m == 0)
+			{
+				// Shown again in the same menu, after the sort moved the rows: one row is the player's.
+				Host.Run("key Escape");
+				Host.Wait(3);
+				Host.Press("MMControl.ChampAction");
+				Host.Wait(2);
+				Host.Press("ChampLoadPane.LoadAction");
+				Host.Wait(3);
+				DivisionGroupTeam player = Object.FindObjectOfType<ChampGroupPane>().Teams.Single(t => t.Player);
+				Assert.Equal(Global.championship.groupTeams[0].nation.GetShareNationName(), player.TeamName.text);
+				Assert.Equal("1", player.L.text);
+			}
 		}
 		Assert.False(ChampionshipInfo.CanLoad());
 		Host.Press("ChampGroupPane.ContinueGame");
@@ -202,10 +221,14 @@ public class CareerTests
 		PlayMatch(true);
 		// First win in division index 3: 10 + 4 * 5, and every win 4 * 5 + 3.
 		Assert.Contains("LabelGift_text: + 53", Host.Screen());
-		Continue();
+		// Back pressed twice before the popup goes: one level-up popup.
+		Host.Run("key Escape");
+		Host.Run("key Escape");
+		Host.Wait(4);
 		Assert.Contains("LabelUp_text: Level Up!", Host.Screen());
 		Continue();
 
+		Assert.Null(Object.FindObjectOfType<WinPopup>());
 		Assert.Equal("ChampGroupPane", Pane());
 		Assert.Equal(1, Global.Level);
 		Assert.Equal(1, Global.Exp);
@@ -237,6 +260,13 @@ public class CareerTests
 		PlayMatch(false);
 		Continue("LosePopup");
 		Assert.Equal("ChampLadderPane", Pane());
+		Assert.Equal(1, PlayerPrefs.GetInt("Q0"));
+		// Shown again with nothing left to animate: the quarter-final round is redrawn, the semi-final one is not.
+		ChampLadderPane ladder = Object.FindObjectOfType<ChampLadderPane>();
+		Host.Press("MMControl.ChampLadderAction");
+		Host.Wait(3);
+		Assert.Equal(Global.championship.semi[0].GetFlagTexture(), ladder.SemiFinalFlags[0].Flag.renderer.material.mainTexture);
+		Assert.Equal(Vector3.one, ladder.SemiFinalBars[1].transform.localScale);
 		Host.Press("ChampLadderPane.ContinueButton");
 		Host.Wait(2);
 		Assert.Contains("Label_text: eliminated", Host.Screen());
@@ -342,6 +372,7 @@ public class CareerTests
 			new ChampGroupTeam("3.3.1.2.5.3.1"), new ChampGroupTeam("4.3.1.2.-9.3.0") };
 		Array.Sort(teams);
 		Assert.Equal(new[] { 2, 3, 1, 4 }, teams.Select(x => x.nation.num));
+		Assert.Equal(0, ChampGroupTeam.SortByGroupScore(teams[1], teams[2]));
 	}
 
 	[Theory]
@@ -423,8 +454,12 @@ public class CareerTests
 		Assert.Equal(c.Won, l.Won);
 		Assert.Same(c.playerNation, l.playerNation);
 		Assert.Equal(new[] { c.currentPlayerScore, c.currentOpponentScore }, new[] { l.currentPlayerScore, l.currentOpponentScore });
+		Assert.Equal(c.roundsWon, l.roundsWon);
 		if (phase == ChampionshipInfo.ChampionshipPhase.GroupStage)
+		{
 			Assert.Equal(c.groupTeams.Select(t => t.ToString()), l.groupTeams.Select(t => t.ToString()));
+			Assert.Same(c.groupTeams[3].nation, l.currentOpponent);	// the third group match is next
+		}
 		else Assert.Equal(c.quarter, l.quarter);
 		if (phase >= ChampionshipInfo.ChampionshipPhase.Semi) Assert.Equal(c.semi, l.semi);
 		if (phase >= ChampionshipInfo.ChampionshipPhase.Final) Assert.Equal(c.final, l.final);

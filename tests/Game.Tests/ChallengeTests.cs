@@ -110,7 +110,8 @@ public class ChallengeTests : IDisposable
 
 	/// <summary>
 	/// Three shields and five balls: each ball left over is a cup more. A replay adds to the
-	/// cup count only the ranks not won before; the three-cup streak resets below three cups.
+	/// cup count, the Exp and the stored count only the ranks not won before; the three-cup streak
+	/// resets below three cups.
 	/// </summary>
 	[Theory]
 	[InlineData(1, -1, 2, 1, 2)]
@@ -119,7 +120,7 @@ public class ChallengeTests : IDisposable
 	[InlineData(0, 0, 3, 2, 3)]
 	public void BallModeCupsCountTheBallsLeft(int misses, int rankBefore, int cups, int rank, int cupsTotal)
 	{
-		StartMenu(("trophy0", rankBefore), ("CupsBallMode", rankBefore + 1), ("MasterInRowBallMode", 4));
+		StartMenu(("trophy0", rankBefore), ("CupsBallMode", rankBefore + 1), ("WinChallenge0", rankBefore + 1), ("MasterInRowBallMode", 4));
 		PlayLevel(BallLevel);
 		for (int i = 0; i < misses; i++) Miss();
 		for (int i = 1; i <= 3; i++) ShieldShot(i);
@@ -127,7 +128,8 @@ public class ChallengeTests : IDisposable
 
 		Assert.Equal(rank, Pref("trophy0"));
 		Assert.Equal(cupsTotal, Pref("CupsBallMode"));
-		Assert.Equal(cups, Pref("WinChallenge0"));
+		Assert.Equal(Math.Max(cups, rankBefore + 1), Pref("WinChallenge0"));
+		Assert.Equal(Math.Max(0, cups - rankBefore - 1), Global.Exp);
 		Assert.Equal(cups == 3 ? 5 : 0, Pref("MasterInRowBallMode"));
 		Assert.Empty(Engine.Errors);
 	}
