@@ -10,9 +10,8 @@ public static class RatingBinding
 
 	public static void Init ()
 	{
-		// The native plugin exists only in the iOS build, so calling it from the Mac editor would
-		// fail.
-		if (Application.platform != RuntimePlatform.OSXEditor)
+		// The native plugin exists only in the iOS build, so it is called on the iOS player alone.
+		if (Application.platform == RuntimePlatform.IPhonePlayer)
 		{
 			_RatingInit( iOSAppID );
 		}
@@ -20,7 +19,7 @@ public static class RatingBinding
 	
 	public static void Show()
 	{
-		if (Application.platform != RuntimePlatform.OSXEditor)
+		if (Application.platform == RuntimePlatform.IPhonePlayer)
 		{
 			_RatingShow();
 		}

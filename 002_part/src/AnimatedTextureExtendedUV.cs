@@ -29,9 +29,8 @@ public class AnimatedTextureExtendedUV : MonoBehaviour
 		
 		// Size of every cell
 			Vector2 textureScale = renderer.sharedMaterial.mainTextureScale;
-			// The cell width is taken from the material's current scale, not from 1 / colCount.
-			// The height is 1 / rowCount.
-			float y = textureScale.x;
+			// The cell width is 1 / colCount and the height is 1 / rowCount.
+			float y = 1.0f / colCount;
 			float x = 1.0f / rowCount;
 			Vector2 size = new Vector2(y, x);
 		

@@ -174,9 +174,8 @@ public class Global {
 		get{ return level; }
 		set
 		{
-			// The credit is paid only for a step of exactly +1. It is paid before the 99 cap is
-			// checked.
-			if (level + 1 == value) {
+			// The credit is paid only for a step of exactly +1 that stays within the 99 cap.
+			if (level + 1 == value && value <= 99) {
 				Unibiller.CreditBalance("Money", 100);
 			}
 			// Values above 99 leave level unchanged, but Save and the event still run.

@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 public class Nations {
-	public static readonly int count = 33;
+	public static readonly int count = 32;
 	
     public Nations() {
 		

@@ -37,8 +37,7 @@ public class STouchSCamController : MonoBehaviour {
 		if (Input.touchCount > 0)
 		{
             touch = Input.GetTouch(0);
-            // OnTouchUp goes to the object hit at Began. managedObject is not cleared, so it keeps
-            // getting drag messages until a later Began hits something else.
+            // OnTouchUp goes to the object hit at Began; a Began that hits nothing clears it.
             if (touch.phase.Equals(TouchPhase.Ended) || touch.phase.Equals(TouchPhase.Canceled)) 
 			{
                 if (managedObject) 
@@ -50,6 +49,7 @@ public class STouchSCamController : MonoBehaviour {
                 if (managedObject) 
 					managedObject.SendMessage("OnTouchDrag");
 			}else if (touch.phase.Equals(TouchPhase.Began)) {
+				managedObject = null;
 				ray = cam.ScreenPointToRay(touch.position);
                 // distance limits the ray length, and layerMask limits which colliders can be
                 // picked.

@@ -117,6 +117,7 @@ public class StageBallPane : MMPane {
 		base.Hide ();
         // Reset so the next Show starts at the chapter list.
         Global.PageLoaded = -1;
+		Global.back2 -= BackToStage;
 		stageSwipe.Hide();
 		for(int i = 0; i < pickChallenge.childCount; i ++) {
 			GameObject c = pickChallenge.GetChild(i).gameObject;
@@ -198,7 +199,7 @@ public class StageBallPane : MMPane {
 			iTween.ScaleTo (c, iTween.Hash("scale", Vector3.one * 20.0f, "time", 0.2f, "easetype", iTween.EaseType.easeInCirc, "delay",Mathf.Abs(i-StagePicked) * 0.04f));
 		}
 
-		// BackToStage removes itself again, so each opened chapter holds one subscription.
+		// BackToStage and Hide remove it again, so each opened chapter holds one subscription.
 		Global.back2 += BackToStage;
 		Invoke ("ShowChallenges", 0.5f);
 	}
@@ -224,6 +225,8 @@ public class StageBallPane : MMPane {
 			GameObject c = pickChallenge.GetChild(i).gameObject;
 			DestroyObject(c);
 		}
+		// Destroy waits for the frame's end: the old pickers leave now, so only the new ones count.
+		pickChallenge.DetachChildren();
 		for(int i = 0; i < 12; i ++) {
 			GameObject ch = (GameObject)Instantiate(Resources.Load("Prefabs/Menu/Stage/Challange"));
 			ch.transform.parent = pickChallenge.transform;
