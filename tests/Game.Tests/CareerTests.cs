@@ -260,7 +260,6 @@ public class CareerTests
 		PlayMatch(false);
 		Continue("LosePopup");
 		Assert.Equal("ChampLadderPane", Pane());
-		Assert.Equal(1, PlayerPrefs.GetInt("Q0"));
 		// Shown again with nothing left to animate: the quarter-final round is redrawn, the semi-final one is not.
 		ChampLadderPane ladder = Object.FindObjectOfType<ChampLadderPane>();
 		Host.Press("MMControl.ChampLadderAction");

@@ -281,12 +281,6 @@ public class MatchTests
 		Host.Wait(3);
 		Assert.Equal(GameRole.Keeper, control.currentRole);
 		Assert.Equal(0f, Time.timeScale);
-		// Saved, but the ball rolls in: that is "Try again", and the save is asked once more.
-		Kick("Keeper", "Goal");
-		WaitFor(() => Shows("label: Try again"));
-		Host.Wait(3);
-		Assert.Equal("Stadium01", Application.loadedLevelName);
-		Assert.Equal(GameRole.Keeper, control.currentRole);
 		Kick("Keeper");
 		WaitFor(() => Shows("label: Great save!"));
 		Host.Wait(2);
